@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace CromulentBisgetti.ContainerPacking.Algorithms
+{
+    [DataContract]
+    public enum AlgorithmType
+    {
+        /// <summary>
+        /// These values are written to AlgorithmID, so they must stay stable.
+        /// </summary>
+        [DataMember] EB_AFIT = 1,
+        [DataMember] NodeBreaker = 2,
+    }
+}

@@ -138,7 +138,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
                 int encountered;
                 if (encounterDict.TryGetValue(dirIndex, out encountered))
                 {
-                    encounterDict[dirIndex] = encountered + 1;
+                    encounterDict[dirIndex] = ++encountered;
                 }
                 else
                 {

@@ -33,8 +33,7 @@ namespace NodeBreaker
             Console.WriteLine($"{result.AlgorithmName} {result.AlgorithmID} {result.IsCompletePack}");
             foreach (var item in result.PackedItems)
             {
-                Console.WriteLine(string.Join(" ", item.ID, item.wFinalPos.x.ToString(CultureInfo.InvariantCulture),
-                    item.wFinalPos.y.ToString(CultureInfo.InvariantCulture), item.wFinalPos.z.ToString(CultureInfo.InvariantCulture)));
+                Console.WriteLine(FormattableString.Invariant($"{item.ID} {item.wFinalPos.x} {item.wFinalPos.y} {item.wFinalPos.z}"));
             }
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 
 using CromulentBisgetti.ContainerPacking.Algorithms;
 using CromulentBisgetti.ContainerPacking.Entities;
@@ -131,6 +133,17 @@ namespace ProofsAndAlgorithms.Tests
                 var own = many[2 * i].localDirection.normalized;
                 Near(own.x, own.y, own.z, few[i].localDirection.normalized);
             }
+        }
+
+        [Fact]
+        public void AlgorithmTypeRoundTripsThroughItsDataContract()
+        {
+            var serializer = new DataContractSerializer(typeof(AlgorithmType));
+            using var stream = new MemoryStream();
+            serializer.WriteObject(stream, AlgorithmType.NodeBreaker);
+            stream.Position = 0;
+
+            Assert.Equal(AlgorithmType.NodeBreaker, serializer.ReadObject(stream));
         }
 
         [Fact]

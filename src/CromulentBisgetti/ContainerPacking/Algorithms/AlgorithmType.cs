@@ -8,7 +8,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
         /// <summary>
         /// These values are written to AlgorithmID, so they must stay stable.
         /// </summary>
-        [DataMember] EB_AFIT = 1,
-        [DataMember] NodeBreaker = 2,
+        [EnumMember] EB_AFIT = 1,
+        [EnumMember] NodeBreaker = 2,
     }
 }

@@ -79,24 +79,21 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
             // Needs the complete _overallBounds, so it must run after the loop.
             CalculateFinalPositions();
 
-            AlgorithmPackingResult folk;
-
-            folk = new AlgorithmPackingResult();
-            // Matches AlgorithmType.NodeBreaker.
-            folk.AlgorithmID = 2;
-            folk.AlgorithmName = "Node Breaker";
+            var result = new AlgorithmPackingResult();
+            result.AlgorithmID = (int)AlgorithmType.NodeBreaker;
+            result.AlgorithmName = "Node Breaker";
 
 
             for (int k = 0; k < Entities.Count; k++)
-                folk.PackedItems.Add(Entities[k]);
+                result.PackedItems.Add(Entities[k]);
 
 
             // Nothing here adds to UnpackedItems.
-            if (folk.UnpackedItems.Count == 0)
+            if (result.UnpackedItems.Count == 0)
             {
-                folk.IsCompletePack = true;
+                result.IsCompletePack = true;
             }
-            return folk;
+            return result;
 
         }
 

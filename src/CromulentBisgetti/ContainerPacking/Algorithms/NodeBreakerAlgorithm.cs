@@ -72,7 +72,6 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
             {
                 var entity = Entities[i];
                 GetSimpleFinalPositionProcessing(entity);
-                Entities[i] = entity;
                 _overallBounds.Encapsulate(entity.Bounds);
             }
 
@@ -144,14 +143,12 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
                 }
                 var entity = Entities[i];
                 entity.localDirection = Directions[dirIndex].normalized * encountered;
-                Entities[i] = entity;
             }
 
             for (int i = 0; i < remainder; i++)
             {
                 var entity = Entities[totalItems - remainder + i];
                 entity.localDirection = Directions[i].normalized * (smallDirections + 1);
-                Entities[totalItems - remainder + i] = entity;
             }
         }
 
@@ -174,7 +171,6 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
                     // Eight 45° slots, so items i and i + 8 share x and z.
                     new_degree = (c_degree * i) % 360;
                     entity.wFinalPos = CalculateCylinderEntity(i, minRadius, Entities[i], (i % 2 == 0), new_degree);
-                    Entities[i] = entity;
                 }
 
             }
@@ -228,9 +224,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
         /// </summary>
         private float GetRadius()
         {
-            float maxRadius = GetSizeOfLargestModel();
-
-            return maxRadius * 1.1f;
+            return GetSizeOfLargestModel() * 1.1f;
         }
 
         private float GetSizeOfLargestModel()

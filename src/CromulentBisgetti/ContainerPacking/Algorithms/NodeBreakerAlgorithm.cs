@@ -158,7 +158,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
 
             float minRadius = GetRadius();
 
-            Vector3 overal_center = _overallBounds.center;
+            Vector3 overall_center = _overallBounds.center;
 
             // A zero width or depth under a nonzero height divides to infinity and also takes the
             // ring layout.
@@ -213,7 +213,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
                     var sphereFinalPos = CalculateSphereEntity(i, minRadius, Entities[i], (i % 2 == 0), new_planar_degree, vertical_degree[v_deg_index]);
                     // A negative step pushes the point away from the overall centre by the part's
                     // XZ footprint diagonal.
-                    sphereFinalPos = Vector3.MoveTowards(sphereFinalPos, overal_center, -GetXYDist(Entities[i]));
+                    sphereFinalPos = Vector3.MoveTowards(sphereFinalPos, overall_center, -GetXZDist(Entities[i]));
                     Entities[i].wFinalPos = sphereFinalPos;
                 }
             }
@@ -263,20 +263,20 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
         private Vector3 CalculateCylinderEntity(int index, float minRadius, Item entity, bool isPush, float newDegree)
         {
             var x = Mathf.Cos((float)(Math.PI * newDegree / 180)) * minRadius;
-            var y = Mathf.Sin((float)(Math.PI * newDegree / 180)) * minRadius;
+            var z = Mathf.Sin((float)(Math.PI * newDegree / 180)) * minRadius;
 
             // x and z lie on a circle around the world origin. y keeps the part's own centre
             // height, raised by a tenth of the overall height.
-            return new Vector3(x, entity.Bounds.center.y + _overallBounds.size.y / 10, y);
+            return new Vector3(x, entity.Bounds.center.y + _overallBounds.size.y / 10, z);
         }
 
         public void SortByWeight()
         {
             Entities.Sort(delegate (Item entity, Item nodeEntity)
             {
-                var entityVol = (entity.Bounds.size).sqrMagnitude;
-                var nodeEntityVol = (nodeEntity.Bounds.size).sqrMagnitude;
-                return entityVol.CompareTo(nodeEntityVol);
+                var entityDiagonalSqr = entity.Bounds.size.sqrMagnitude;
+                var nodeEntityDiagonalSqr = nodeEntity.Bounds.size.sqrMagnitude;
+                return entityDiagonalSqr.CompareTo(nodeEntityDiagonalSqr);
             });
         }
 
@@ -290,7 +290,7 @@ namespace CromulentBisgetti.ContainerPacking.Algorithms
 
             return new Vector3(x, y + _overallBounds.center.y, z);
         }
-        private static float GetXYDist(Item entity)
+        private static float GetXZDist(Item entity)
         {
             var nodeBounds = entity.Bounds;
             Vector3 v = new Vector3(nodeBounds.max.x - nodeBounds.min.x, 0, nodeBounds.max.z - nodeBounds.min.z);
